@@ -404,7 +404,7 @@ namespace VeldeTor
 						this.LVChannelSelect.Items[0].Checked = true;
 						this.mConfocalDCMsg.mAryChannelMsg[0].mbUsed = true;
 					}
-					this.miDCState = LEConfocalDLL.LE_GetTriggerMode(ref this.mConfocalDCMsg.mTriggerMode, this.mConfocalDCMsg.mSpecCfgHead.iChannels);
+					this.miDCState = LEConfocalDLL.LE_GetTriggerMode(ref this.mConfocalDCMsg.mTriggerMode, this.mConfocalDCMsg.mDCHandle);
 					this.mConfocalDCMsg.mSpecCfgHead.iCounterVal = LEConfocalDLL.LE_GetFractionalFrequency(this.mConfocalDCMsg.mDCHandle);
 					this.miDCState = LEConfocalDLL.LE_ClearFractionalCountesy(this.mConfocalDCMsg.mDCHandle);
 					this.mConfocalDCMsg.PPY_strTriggerMode = ((this.mConfocalDCMsg.mTriggerMode == 0) ? "连续模式" : "外部触发");
@@ -1312,7 +1312,8 @@ namespace VeldeTor
 			Type typeFromHandle = typeof(BrowsableAttribute);
 			PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
 			AttributeCollection attributes = properties[propertyName].Attributes;
-			FieldInfo field = typeFromHandle.GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic);
+			// .NET Framework names the field "browsable"; Mono keeps it in an auto-property's backing field.
+			FieldInfo field = typeFromHandle.GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic) ?? typeFromHandle.GetField("<Browsable>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
 			field.SetValue(attributes[typeFromHandle], visible);
 		}
 
@@ -1748,22 +1749,22 @@ namespace VeldeTor
 						{
 							if (this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[1])
 							{
-								num = LEConfocalDLL.LE_SetCalcParamBool(1, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.bBigGaussian, this.mConfocalDCMsg.mDCHandle, num2);
+								num = LEConfocalDLL.LE_SetCalcParamBool(3, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.bBigGaussian, this.mConfocalDCMsg.mDCHandle, num2);
 								this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[1] = false;
 							}
 							if (this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[2])
 							{
-								num = LEConfocalDLL.LE_SetCalcParamInt(2, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.iBigGausDim, this.mConfocalDCMsg.mDCHandle, num2);
+								num = LEConfocalDLL.LE_SetCalcParamInt(4, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.iBigGausDim, this.mConfocalDCMsg.mDCHandle, num2);
 								this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[2] = false;
 							}
 							if (this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[3])
 							{
-								num = LEConfocalDLL.LE_SetCalcParamBool(3, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.bSmallGaussian, this.mConfocalDCMsg.mDCHandle, num2);
+								num = LEConfocalDLL.LE_SetCalcParamBool(1, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.bSmallGaussian, this.mConfocalDCMsg.mDCHandle, num2);
 								this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[3] = false;
 							}
 							if (this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[4])
 							{
-								num = LEConfocalDLL.LE_SetCalcParamInt(4, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.iSmallGausDim, this.mConfocalDCMsg.mDCHandle, num2);
+								num = LEConfocalDLL.LE_SetCalcParamInt(2, this.mConfocalDCMsg.mAryChannelMsg[i].mItnPrd.iSmallGausDim, this.mConfocalDCMsg.mDCHandle, num2);
 								this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[4] = false;
 							}
 							if (this.mConfocalDCMsg.mAryChannelMsg[i].mAryPrmChanged[5])

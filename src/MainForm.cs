@@ -388,7 +388,7 @@ namespace VeldeTor
                 {
                     // Normal mode fills result column 0. Thickness mode fills the two distance
                     // values into columns 0 and 1 and the result into column 2.
-                    if (mCfcForm[devIdx].mConfocalDCMsg.mMeasureMode == MeasureMode.MM_NORMAL)
+                    if (mCfcForm[devIdx].mConfocalDCMsg.mMeasureMode == MeasureMode.MM_DISTANCE)
                     {
                         mCfcForm[devIdx].WrightChannelRst(mCfcForm[devIdx].mConfocalDCMsg.mAryChannelMsg[i].mAvgRst, i, 0);
                     }
