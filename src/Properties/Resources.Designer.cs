@@ -23,8 +23,12 @@ namespace VeldeTor.Properties
         {
             get
             {
+                // A copy, so that the bitmap does not need the stream it was read from.
                 byte[] data = (byte[])ResourceManager.GetObject("LOGO立仪科技网站1");
-                return new global::System.Drawing.Bitmap(new global::System.IO.MemoryStream(data));
+                using (global::System.Drawing.Bitmap image = new global::System.Drawing.Bitmap(new global::System.IO.MemoryStream(data)))
+                {
+                    return new global::System.Drawing.Bitmap(image);
+                }
             }
         }
     }
