@@ -73,6 +73,7 @@ namespace VeldeTor.Tests
                 App.Press(open);
                 Assert.False(dev.mbDeviceOpened);
                 Assert.Equal("打开设备", open.Text);
+                Assert.False(App.Get<Button>(dev, "BTNMeasure").Enabled);
                 Assert.Equal(false, App.Get<DataGridView>(main, "DGViewDevice").Rows[0].Cells[0].Value);
                 Assert.Empty(App.Get<ComboBox>(main, "CMBAppDevice3").Items);
             }
