@@ -820,11 +820,12 @@ namespace VeldeTor
             Controller c = Find(handle);
             Channel ch = Find(handle, channel);
             string material = name.ToString().TrimEnd('\0');
-            if (ch == null || !c.Materials.Any(m => m.Key == material))
+            int idx = ch == null ? -1 : c.Materials.FindIndex(m => m.Key == material);
+            if (idx < 0)
             {
                 return -6;
             }
-            ch.TKRa = c.Materials.First(m => m.Key == material).Value;
+            ch.TKRa = c.Materials[idx].Value;
             return 1;
         }
 
