@@ -1956,6 +1956,10 @@ namespace VeldeTor
 			{
 				this.components.Dispose();
 			}
+			if (disposing)
+			{
+				this.DCCfgForm.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

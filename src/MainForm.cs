@@ -652,6 +652,7 @@ namespace VeldeTor
             {
                 mUserGrad = 0;
             }
+            f2.Dispose();
 
         }
         //==================应用区域==================    
@@ -1153,6 +1154,7 @@ namespace VeldeTor
         {
             AboutSoftForm about = new AboutSoftForm();
             about.ShowDialog();
+            about.Dispose();
         }
 
         //重新初始化DGVRst的大小

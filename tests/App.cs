@@ -34,7 +34,6 @@ namespace VeldeTor.Tests
         private Exception mFault;
         private readonly System.Windows.Forms.Timer mWatch = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> mSeen = new HashSet<Form>();
-        private readonly HashSet<Form> mAll = new HashSet<Form>();
 
         /// <summary>Connects a controller with three channels for each serial, and the calibration files.</summary>
         public App(bool dongle, params string[] serials)
@@ -81,11 +80,6 @@ namespace VeldeTor.Tests
             }
             Pump(100);
             mWatch.Stop();
-            // Mono would otherwise finalize the dialogs at exit, when the display is gone.
-            foreach (Form f in mAll.Where(f => !f.IsDisposed))
-            {
-                f.Dispose();
-            }
             LEConfocalDLL.Reset();
             Directory.SetCurrentDirectory(Path.GetTempPath());
             Directory.Delete(Dir, true);
@@ -103,7 +97,6 @@ namespace VeldeTor.Tests
             {
                 return;
             }
-            mAll.UnionWith(forms);
             foreach (Form f in forms.Where(x => !mSeen.Contains(x) && x.IsHandleCreated))
             {
                 if (f.GetType().Name == "MessageBoxForm")
@@ -128,7 +121,7 @@ namespace VeldeTor.Tests
             }
         }
 
-        /// <summary>A failure inside a dialog closes it and fails the test when the dialog returns.</summary>
+        /// <summary>A failure inside a dialog closes it and fails the test, with the first such failure, at Dispose.</summary>
         private void Guard(Form f, Action<Form> dialog)
         {
             try
@@ -137,7 +130,7 @@ namespace VeldeTor.Tests
             }
             catch (Exception e)
             {
-                mFault = e;
+                mFault = mFault ?? e;
                 f.Close();
             }
         }

@@ -26,9 +26,9 @@ namespace VeldeTor.Tests
                 app.Measure(0, 0, 1, 3);
                 ConfocalForm dev = app.Device(0);
                 DataGridView grid = App.Get<DataGridView>(dev, "DGVChannelsRst");
-                app.WaitFor(() => 2500.0.Equals(Cell(dev, 0, 1)), "channel 3's distance");
+                // A tick reads the channels one after another while the worker writes them: wait for both.
+                app.WaitFor(() => 1000.0.Equals(Cell(dev, 0, 0)) && 2500.0.Equals(Cell(dev, 0, 1)), "both channels' distances");
                 Assert.Equal(new[] { "通道1", "通道3" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                Assert.Equal(1000.0, Cell(dev, 0, 0));
                 Assert.Equal(1, grid.RowCount);
 
                 // The peak of a surface at 1000 um of the 0..4000 um range lies at pixel 160 of 640.

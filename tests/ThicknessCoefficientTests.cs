@@ -25,14 +25,23 @@ namespace VeldeTor.Tests
             return app.Device(0);
         }
 
-        /// <summary>Chooses a file in the file dialog that the button opens.</summary>
+        /// <summary>
+        /// Chooses a file in the file dialog that the button opens: types its folder first, since
+        /// Mono's dialog starts in the folder last used, which an earlier test may have deleted.
+        /// </summary>
         private static void Choose(App app, Button open, string path)
         {
             app.Dialog = f =>
             {
                 FileDialog dialog = (FileDialog)App.Field(f, "owner");
-                ((ComboBox)App.Field(dialog, "fileNameComboBox")).Text = path;
-                ((Button)App.Field(dialog, "openSaveButton")).PerformClick();
+                ComboBox name = (ComboBox)App.Field(dialog, "fileNameComboBox");
+                Button choose = (Button)App.Field(dialog, "openSaveButton");
+                foreach (string text in new[] { Path.GetDirectoryName(path), path })
+                {
+                    name.Text = text;
+                    choose.PerformClick();
+                }
+                Assert.True(f.DialogResult == DialogResult.OK, "the file dialog stayed open after choosing " + path);
             };
             App.Press(open);
         }
