@@ -34,6 +34,10 @@ namespace VeldeTor.Tests
         private Exception mFault;
         private readonly System.Windows.Forms.Timer mWatch = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> mSeen = new HashSet<Form>();
+        // Mono's file dialogs start in the folder last used, which it keeps in ~/.mono/mwf_config:
+        // Dispose puts back the one found here, so that no later run starts in the deleted Dir.
+        private static readonly Type Config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+        private readonly object mLastFolder = Config.GetMethod("GetValue").Invoke(null, new object[] { "FileDialog", "LastFolder" });
 
         /// <summary>Connects a controller with three channels for each serial, and the calibration files.</summary>
         public App(bool dongle, params string[] serials)
@@ -83,6 +87,14 @@ namespace VeldeTor.Tests
             LEConfocalDLL.Reset();
             Directory.SetCurrentDirectory(Path.GetTempPath());
             Directory.Delete(Dir, true);
+            if (mLastFolder == null)
+            {
+                Config.GetMethod("RemoveClassValue").Invoke(null, new object[] { "FileDialog", "LastFolder" });
+            }
+            else
+            {
+                Config.GetMethod("SetValue").Invoke(null, new[] { "FileDialog", "LastFolder", mLastFolder });
+            }
             Check();
         }
 
