@@ -1123,7 +1123,10 @@ namespace VeldeTor
 							this.miDCState = LEConfocalDLL.LE_LoadChannelConfigureFromFile(stringBuilder, this.mConfocalDCMsg.mDCHandle, i + 1, null, null);
 							num = 0;
 							num2 = 0;
-							this.miDCState = LEConfocalDLL.LE_GetPosOffset(ref num, ref num2, this.mConfocalDCMsg.mDCHandle, i + 1);
+							if (1 == this.miDCState)
+							{
+								this.miDCState = LEConfocalDLL.LE_GetPosOffset(ref num, ref num2, this.mConfocalDCMsg.mDCHandle, i + 1);
+							}
 							if (1 == this.miDCState)
 							{
 								this.mConfocalDCMsg.mAryChannelMsg[this.mUsedChannels].PPY_iRowOffset = num;
@@ -1140,8 +1143,8 @@ namespace VeldeTor
 								LEConfocalDLL.LE_GetChannelIntensityMsg(this.mConfocalDCMsg.mDCHandle, ref num3, ref num4, i + 1);
 								// Zero or negative pixel and intensity counts fall back to 640 and
 								// 4096, the same defaults the constructor uses.
-								this.mConfocalDCMsg.mAryChannelMsg[i].PPY_iRealPixels = ((num3 > 0) ? num3 : 640);
-								this.mConfocalDCMsg.mAryChannelMsg[i].mMaxItn = ((num4 > 0) ? num4 : 4096);
+								this.mConfocalDCMsg.mAryChannelMsg[this.mUsedChannels].PPY_iRealPixels = ((num3 > 0) ? num3 : 640);
+								this.mConfocalDCMsg.mAryChannelMsg[this.mUsedChannels].mMaxItn = ((num4 > 0) ? num4 : 4096);
 								// LoadChannelCalcParam reads PPY_iChannelIdx from the slot, so
 								// that index must be set, as it is a few lines above, before this
 								// call.
@@ -1457,8 +1460,12 @@ namespace VeldeTor
 			if (this.mConfocalDCMsg.mDCHandle > 0 && this.mCurrentChnPPY >= 0)
 			{
 				StringBuilder stringBuilder = new StringBuilder(this.DCCfgForm.mCfgPath);
-				LEConfocalDLL.LE_SaveParamToFile(stringBuilder, this.mConfocalDCMsg.mDCHandle, this.mConfocalDCMsg.mAryChannelMsg[this.mCurrentChnPPY].PPY_iChannelIdx, null, null);
-				MessageBox.Show("保存成功！");
+				if (1 == LEConfocalDLL.LE_SaveParamToFile(stringBuilder, this.mConfocalDCMsg.mDCHandle, this.mConfocalDCMsg.mAryChannelMsg[this.mCurrentChnPPY].PPY_iChannelIdx, null, null))
+				{
+					MessageBox.Show("保存成功！");
+					return;
+				}
+				MessageBox.Show("保存失败！");
 				return;
 			}
 			else
@@ -1646,7 +1653,13 @@ namespace VeldeTor
 				MessageBox.Show("厚度校准值不能为空，请输入！");
 				return;
 			}
-			this.mfTKCaliData = Convert.ToSingle(this.TBTKCaliData.Text);
+			float num;
+			if (!float.TryParse(this.TBTKCaliData.Text, out num))
+			{
+				MessageBox.Show("厚度校准值不是有效数字，请重新输入！");
+				return;
+			}
+			this.mfTKCaliData = num;
 			this.mbTKCali = true;
 		}
 
@@ -1662,7 +1675,7 @@ namespace VeldeTor
 				}
 				StringBuilder stringBuilder = new StringBuilder(this.DCCfgForm.mTKPath);
 				StringBuilder stringBuilder2 = new StringBuilder(this.TBTKCName.Text);
-				int num = LEConfocalDLL.LE_SaveTKRa(stringBuilder, stringBuilder2, this.mConfocalDCMsg.mDCHandle, 1, null, null);
+				int num = LEConfocalDLL.LE_SaveTKRa(stringBuilder, stringBuilder2, this.mConfocalDCMsg.mDCHandle, this.mConfocalDCMsg.mAryChannelMsg[0].PPY_iChannelIdx, null, null);
 				if (1 == num)
 				{
 					MessageBox.Show("存档成功！");
@@ -1946,7 +1959,7 @@ namespace VeldeTor
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show("Params change error:" + ex.StackTrace.Substring(ex.StackTrace.IndexOf("行号"), ex.StackTrace.Length - ex.StackTrace.IndexOf("行号")));
+				MessageBox.Show("Params change error:" + ex.StackTrace.Substring(Math.Max(0, ex.StackTrace.IndexOf("行号"))));
 			}
 		}
 

@@ -28,10 +28,10 @@ namespace VeldeTor
         public bool[] mAryDeviceUsed = new bool[10]; //被使用标识
         public string[] mAryDeviceSN = new string[10]; //控制器序列号
         /// <summary>
-        /// Serial number buffer filled by LE_GetSpecSN. It holds 32 chars per controller, so 128
-        /// chars covers four controllers.
+        /// Serial number buffer filled by LE_GetSpecSN. It holds 32 chars per controller, for the
+        /// ten controllers that mAryDeviceSN has slots for.
         /// </summary>
-        private char[] mAryCharDeviceSN = new char[128]; //SDK返回的序列号
+        private char[] mAryCharDeviceSN = new char[10 * 32]; //SDK返回的序列号
 
         private bool[] mAryThreadRunning = new bool[10]; //线程运行
  
@@ -732,15 +732,16 @@ namespace VeldeTor
             // exact text.
             if (this.BTNCaliTk.Text == "标定")
             {
+                double refTk;
                 if (mAppTKMeasure.mDCIdx[0]>=0 &&  mAppTKMeasure.mDCIdx[1]>=0
                     && mAppTKMeasure.mChannelIdx[0]>=0 && mAppTKMeasure.mChannelIdx[1]>=0
-                    && this.TBCaliTK.Text != "")
+                    && double.TryParse(this.TBCaliTK.Text, out refTk))
                 {
                     // The current readings become the zero references, and the entered value
                     // becomes the thickness the readings are offset to.
                     mAppTKMeasure.mRefDistance[0] = mCfcForm[mAppTKMeasure.mDCIdx[0]].mConfocalDCMsg.mAryChannelMsg[mAppTKMeasure.mChannelIdx[0]].mAvgRst;
                     mAppTKMeasure.mRefDistance[1] = mCfcForm[mAppTKMeasure.mDCIdx[1]].mConfocalDCMsg.mAryChannelMsg[mAppTKMeasure.mChannelIdx[1]].mAvgRst;
-                    mAppTKMeasure.mRefTk = Convert.ToDouble(this.TBCaliTK.Text);
+                    mAppTKMeasure.mRefTk = refTk;
 
                     this.BTNCaliTk.Text = "取消标定";
                 }
@@ -989,9 +990,7 @@ namespace VeldeTor
 
             try
             {
-                // The second argument is true, so the file is appended. Exporting to an existing
-                // file adds another header and all rows after the old content.
-                StreamWriter sw = new StreamWriter(filePath, true, Encoding.ASCII);//false表示覆盖原文件
+                StreamWriter sw = new StreamWriter(filePath, false, Encoding.ASCII);//false表示覆盖原文件
                 sw.Write("Idx,Thickness\n");
                 // Rows 0 to miSampleIdx-1 are written, which are exactly the samples added since
                 // the last clear.
@@ -1016,7 +1015,7 @@ namespace VeldeTor
 
             try
             {
-                StreamWriter sw = new StreamWriter(filePath, true, Encoding.ASCII);//false表示覆盖原文件
+                StreamWriter sw = new StreamWriter(filePath, false, Encoding.ASCII);//false表示覆盖原文件
 
                 sw.Write("Idx,Distance\n");
                 for (int i = 0; i < this.mAppSpacMeasure.miSampleIdx; i++)
@@ -1073,7 +1072,8 @@ namespace VeldeTor
 
         private void TBTKTime_Leave(object sender, EventArgs e)
         {
-            if ("" != TBTKTime.Text)
+            float fTime;
+            if (float.TryParse(TBTKTime.Text, out fTime))
             {
                 if (Convert.ToSingle(TBTKTime.Text) < 0.01)
                 {
@@ -1088,7 +1088,7 @@ namespace VeldeTor
             }
             else
             {
-                // Empty text falls back to 0.1 s, which is 100 ms.
+                // Empty or non-numeric text falls back to 0.1 s, which is 100 ms.
                 TBTKTime.Text = "0.1";
                 this.TMTKAuto.Interval = 100;
             }
@@ -1096,7 +1096,8 @@ namespace VeldeTor
 
         private void TBDTTime_Leave(object sender, EventArgs e)
         {
-            if ("" != TBDTTime.Text)
+            float fTime;
+            if (float.TryParse(TBDTTime.Text, out fTime))
             {
                 if (Convert.ToSingle(TBDTTime.Text) < 0.01)
                 {

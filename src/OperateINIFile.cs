@@ -71,13 +71,13 @@ namespace VeldeTor
         }
         public void DeleteSection(string section)
         {
-            // A null key removes the whole section. Passing null for the section as well, as
-            // DeleteAllSection does, asks Windows to flush its cached profile data.
+            // A null key removes the whole section.
             WritePrivateProfileString(section, null, null, mFileName);
         }
         public void DeleteAllSection()
         {
-            WritePrivateProfileString(null, null, null, mFileName);
+            // The file is left holding only the comment line it is created with.
+            File.WriteAllText(mFileName, "#程序配置", System.Text.Encoding.Default);
         }
     }
 }

@@ -18,7 +18,11 @@ namespace VeldeTor.Tests
             App.Press(App.Get<Button>(app.Main, "BTN" + tool + "Sample"));
             Assert.Equal(new object[] { 0, double.Parse(value) }, new[] { rows.Rows[0].Cells[0].Value, rows.Rows[0].Cells[1].Value });
 
-            App.Get<TextBox>(app.Main, "TB" + tool + "Time").Text = "0.2";
+            TextBox time = App.Get<TextBox>(app.Main, "TB" + tool + "Time");
+            time.Text = "abc";
+            App.Raise(time, "OnLeave", EventArgs.Empty);
+            Assert.Equal("0.1", time.Text);
+            time.Text = "0.2";
             CheckBox auto = App.Get<CheckBox>(app.Main, "CKB" + tool + "Auto");
             auto.Checked = true;
             app.WaitFor(() => rows.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[0].Value != null) == 4, "three automatic samples", 3000);
@@ -61,7 +65,9 @@ namespace VeldeTor.Tests
                 App.Get<ComboBox>(main, "CMBAppChannel2").SelectedIndex = 0;
                 known.Text = "";
                 App.Press(calibrate);
-                Assert.Equal(2, app.Messages.Count(m => m == "未选择有效的控制器及通道或未输入标定厚度，无法标定！"));
+                known.Text = "1.2.3";
+                App.Press(calibrate);
+                Assert.Equal(3, app.Messages.Count(m => m == "未选择有效的控制器及通道或未输入标定厚度，无法标定！"));
 
                 TextBox high1 = App.Get<TextBox>(main, "TBTKHigh1");
                 TextBox high2 = App.Get<TextBox>(main, "TBTKHigh2");

@@ -36,12 +36,12 @@ namespace VeldeTor.Tests
         [Fact]
         public void TheLogoShowsOnlyWhenVisibleLogIs8()
         {
-            using (App app = new App("SN-A"))
+            using (App app = new App("SN-A", "SN-B", "SN-C", "SN-D", "SN-E"))
             {
                 File.WriteAllText("ProgramCfg.INI", "#程序配置\n[devicemessage]\nvisiblelog = 0\n");
                 MainForm main = app.Start();
                 Assert.False(App.Get<PictureBox>(main, "PTBLog").Visible);
-                Assert.Equal(new[] { "SN-A\0" }, App.Get<DataGridView>(main, "DGViewDevice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Equal(new[] { "SN-A\0", "SN-B\0", "SN-C\0", "SN-D\0", "SN-E\0" }, App.Get<DataGridView>(main, "DGViewDevice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 Assert.Empty(app.Messages);
             }
         }

@@ -14,13 +14,13 @@ namespace VeldeTor.Tests
             return grid.RowCount == 3 && grid.Rows[2].Cells[0].Value != null ? (double)grid.Rows[2].Cells[0].Value : double.NaN;
         }
 
-        /// <summary>Measures the thickness of a sample with surfaces at 1000 and 1500 um on channel 1.</summary>
-        private static ConfocalForm MeasureThickness(App app)
+        /// <summary>Measures the thickness of a sample with surfaces at 1000 and 1500 um on the channel.</summary>
+        private static ConfocalForm MeasureThickness(App app, int channel = 1)
         {
             app.Start();
-            LEConfocalDLL.SetTarget("SN-A", 1, 1000, 1500);
+            LEConfocalDLL.SetTarget("SN-A", channel, 1000, 1500);
             App.Get<ComboBox>(app.Device(0), "CMBMeasureMode").SelectedIndex = 1;
-            app.Measure(0, 0, 1);
+            app.Measure(0, 0, channel);
             app.WaitFor(() => Thickness(app.Device(0)) == 500, "the raw thickness");
             return app.Device(0);
         }
@@ -51,11 +51,15 @@ namespace VeldeTor.Tests
         {
             using (App app = new App("SN-A"))
             {
-                ConfocalForm dev = MeasureThickness(app);
+                ConfocalForm dev = MeasureThickness(app, 2);
                 Button calibrate = App.Get<Button>(dev, "BTNTkcCali");
                 App.Press(calibrate);
                 app.WaitForMessage("厚度校准值不能为空，请输入！");
-                App.Get<TextBox>(dev, "TBTKCaliData").Text = "250";
+                TextBox known = App.Get<TextBox>(dev, "TBTKCaliData");
+                known.Text = "1.2.3";
+                App.Press(calibrate);
+                app.WaitForMessage("厚度校准值不是有效数字，请重新输入！");
+                known.Text = "250";
                 App.Press(calibrate);
                 app.WaitForMessage("校准成功！");
                 app.WaitFor(() => Thickness(dev) == 250, "the calibrated thickness");
