@@ -1072,8 +1072,7 @@ namespace VeldeTor
 
         private void TBTKTime_Leave(object sender, EventArgs e)
         {
-            float fTime;
-            if (float.TryParse(TBTKTime.Text, out fTime))
+            if (float.TryParse(TBTKTime.Text, out _))
             {
                 if (Convert.ToSingle(TBTKTime.Text) < 0.01)
                 {
@@ -1096,8 +1095,7 @@ namespace VeldeTor
 
         private void TBDTTime_Leave(object sender, EventArgs e)
         {
-            float fTime;
-            if (float.TryParse(TBDTTime.Text, out fTime))
+            if (float.TryParse(TBDTTime.Text, out _))
             {
                 if (Convert.ToSingle(TBDTTime.Text) < 0.01)
                 {
