@@ -157,9 +157,10 @@ namespace VeldeTor
             LoadSubConfocalForm(this.mCfcForm[3], 3);
 
             // Loading selects each device tab in turn, so the stored tab is re-selected
-            // afterwards. SelectTab raises no Click event, so mBeSelected changes only when the
-            // user clicks a tab.
+            // afterwards. The selection is followed only from here on, so mBeSelected changes
+            // only when the user picks a tab, by mouse or keyboard.
             this.TabControlDevice.SelectTab(this.mTabSelectIdx);
+            this.TabControlDevice.SelectedIndexChanged += new System.EventHandler(this.TabControlDevice_Click);
 
             InitDGVRst(ref DGVTKRst);
             InitDGVRst(ref DGVDTRst);
